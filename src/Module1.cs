@@ -1,0 +1,62 @@
+/*
+ * XORs each character of a string with a key and returns a string of the same length, using either
+ * one numeric key or a repeating key string. Running the result through the same key gives back
+ * the input.
+ */
+using System.Runtime;
+using System.Text;
+using System.Windows.Forms;
+using static System.Reflection.Assembly;
+internal class Module1
+{
+	public static string SERT(string e, int n)
+	{
+		// SERT returns null unless the calling assembly's full name matches this one's.
+		if (GetExecutingAssembly().FullName == GetCallingAssembly().FullName)
+		{
+			StringBuilder sb = new();
+			string str = e;
+
+			for (int i = 0; i < str.Length; i++)
+			{
+				char c = str[i];
+				// XOR with an int yields an int, and the char cast keeps only its low 16 bits.
+				sb.Append((char)(c ^ n));
+			}
+			return sb.ToString();
+		}
+		return null;
+	}
+
+	public static string XorWithKey(string text, string key)
+	{
+		StringBuilder result = new StringBuilder();
+
+		for (int i = 0; i < text.Length; i++)
+		{
+			var i1 = text[i];
+			// The key repeats by index modulo its length, so an empty key throws
+			// DivideByZeroException.
+			var i2 = key[i % key.Length];
+			var i3 = (char)(i1 ^ i2);
+			result.Append(i3);
+		}
+
+		return result.ToString();
+	}
+
+	public static string XorWithKeyAlt(string text, string key)
+	{
+		StringBuilder result = new StringBuilder();
+
+		for (int i = 0; i < text.Length; i++)
+		{
+			var i1 = text[i];
+			var i2 = key[i % key.Length];
+			var i3 = (char)(i1 ^ i2);
+			result.Append(i3);
+		}
+
+		return result.ToString();
+	}
+}
