@@ -1,0 +1,5 @@
+namespace Obsalin;
+
+public class OlxUserData
+{
+}
