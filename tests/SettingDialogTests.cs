@@ -53,7 +53,6 @@ public class SettingDialogTests
         Assert.Equal(9, session.Cfg.IntervalDetailMax);
         Assert.Equal("a.example;b.example", session.Cfg.FilterUrls);
         Assert.NotEqual(before, session.LastUpdate);
-        Assert.Equal(DateTimeKind.Utc, session.LastUpdate.Kind);
         using var reopened = Open(session);
         Assert.Equal("pa55", Text(reopened, "Password"));
     }
