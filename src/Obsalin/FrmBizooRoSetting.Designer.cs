@@ -52,7 +52,7 @@ partial class FrmBizooRoSetting
         Tab1.BringToFront();
         ClientSize = new(560, 440);
 
-        Load += FrmInstagramSetting_Load;
+        Load += FrmBizooRoSetting_Load;
         PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
         FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
         IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;

@@ -106,7 +106,7 @@ public partial class FrmBizooRoSetting : UIEditForm
         }
     }
 
-    private void FrmInstagramSetting_Load(object sender, EventArgs e)
+    private void FrmBizooRoSetting_Load(object sender, EventArgs e)
     {
         SetCfg(Session.Cfg);
         SdhInit = true;
