@@ -20,17 +20,17 @@ partial class FrmBizooRoSetting
         LblInterval = new UILabel { Location = new(20, 185), Size = new(300, 23) };
         LblIntervalList = new UILabel { Location = new(40, 218), Size = new(100, 23) };
         IntervalListMin = new UITextBox { Location = new(150, 215), Size = new(60, 23) };
-        uiLabel11 = new UILabel { Location = new(215, 218), Size = new(15, 23), Text = "-" };
+        LblDash1 = new UILabel { Location = new(215, 218), Size = new(15, 23), Text = "-" };
         IntervalListMax = new UITextBox { Location = new(235, 215), Size = new(60, 23) };
         LblSecond1 = new UILabel { Location = new(305, 218), Size = new(100, 23) };
         LblIntervalNextPage = new UILabel { Location = new(40, 253), Size = new(100, 23) };
         IntervalNextPageMin = new UITextBox { Location = new(150, 250), Size = new(60, 23) };
-        uiLabel7 = new UILabel { Location = new(215, 253), Size = new(15, 23), Text = "-" };
+        LblDash2 = new UILabel { Location = new(215, 253), Size = new(15, 23), Text = "-" };
         IntervalNextPageMax = new UITextBox { Location = new(235, 250), Size = new(60, 23) };
         LblSecond2 = new UILabel { Location = new(305, 253), Size = new(100, 23) };
         LblIntervalDetail = new UILabel { Location = new(40, 288), Size = new(100, 23) };
         IntervalDetailMin = new UITextBox { Location = new(150, 285), Size = new(60, 23) };
-        uiLabel1 = new UILabel { Location = new(215, 288), Size = new(15, 23), Text = "-" };
+        LblDash3 = new UILabel { Location = new(215, 288), Size = new(15, 23), Text = "-" };
         IntervalDetailMax = new UITextBox { Location = new(235, 285), Size = new(60, 23) };
         LblSecond3 = new UILabel { Location = new(305, 288), Size = new(100, 23) };
         BtnReset = new UISymbolButton { Location = new(150, 325), Size = new(145, 30) };
@@ -44,8 +44,8 @@ partial class FrmBizooRoSetting
         FilterUrls = new UITextBox { Location = new(20, 150), Size = new(500, 190), Multiline = true, ScrollBars = ScrollBars.Vertical };
 
         TabOptions.Controls.AddRange(new Control[] { LblLogin, LblUsername, Username, LblPassword, Password, LblOptions, IsSaveOnlyHasPhone, LblInterval,
-            LblIntervalList, IntervalListMin, uiLabel11, IntervalListMax, LblSecond1, LblIntervalNextPage, IntervalNextPageMin, uiLabel7, IntervalNextPageMax, LblSecond2,
-            LblIntervalDetail, IntervalDetailMin, uiLabel1, IntervalDetailMax, LblSecond3, BtnReset });
+            LblIntervalList, IntervalListMin, LblDash1, IntervalListMax, LblSecond1, LblIntervalNextPage, IntervalNextPageMin, LblDash2, IntervalNextPageMax, LblSecond2,
+            LblIntervalDetail, IntervalDetailMin, LblDash3, IntervalDetailMax, LblSecond3, BtnReset });
         TabFilters.Controls.AddRange(new Control[] { LblPhoneFormat, PhoneFormat, LblFilterPhoneInitial, FilterPhoneInitial, FilterPhoneInitialInfo, LblFilterUrls, FilterUrls });
         Tab1.TabPages.AddRange(new[] { TabOptions, TabFilters });
         Controls.Add(Tab1);

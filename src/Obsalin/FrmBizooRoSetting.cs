@@ -30,11 +30,11 @@ public partial class FrmBizooRoSetting : UIEditForm
 
     private UILabel LblIntervalList;
 
-    private UILabel uiLabel11;
+    private UILabel LblDash1;
 
     private UITextBox IntervalListMax;
 
-    private UILabel uiLabel7;
+    private UILabel LblDash2;
 
     private UITextBox IntervalNextPageMax;
 
@@ -44,7 +44,7 @@ public partial class FrmBizooRoSetting : UIEditForm
 
     private UILabel LblIntervalNextPage;
 
-    private UILabel uiLabel1;
+    private UILabel LblDash3;
 
     private UITextBox IntervalDetailMax;
 
