@@ -15,13 +15,11 @@ internal class Module1
 		if (GetExecutingAssembly().FullName == GetCallingAssembly().FullName)
 		{
 			StringBuilder sb = new();
-			string str = e;
 
-			for (int i = 0; i < str.Length; i++)
+			for (int i = 0; i < e.Length; i++)
 			{
-				char c = str[i];
 				// XOR with an int yields an int, and the char cast keeps only its low 16 bits.
-				sb.Append((char)(c ^ n));
+				sb.Append((char)(e[i] ^ n));
 			}
 			return sb.ToString();
 		}
@@ -34,27 +32,9 @@ internal class Module1
 
 		for (int i = 0; i < text.Length; i++)
 		{
-			var i1 = text[i];
 			// The key repeats by index modulo its length, so an empty key throws
 			// DivideByZeroException.
-			var i2 = key[i % key.Length];
-			var i3 = (char)(i1 ^ i2);
-			result.Append(i3);
-		}
-
-		return result.ToString();
-	}
-
-	public static string XorWithKeyAlt(string text, string key)
-	{
-		StringBuilder result = new StringBuilder();
-
-		for (int i = 0; i < text.Length; i++)
-		{
-			var i1 = text[i];
-			var i2 = key[i % key.Length];
-			var i3 = (char)(i1 ^ i2);
-			result.Append(i3);
+			result.Append((char)(text[i] ^ key[i % key.Length]));
 		}
 
 		return result.ToString();

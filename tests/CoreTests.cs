@@ -11,7 +11,6 @@ public class CoreTests
     public void XorWithAKeyTwiceGivesTheInputBack()
     {
         Assert.Equal("Hello, world", Module1.XorWithKey(Module1.XorWithKey("Hello, world", "k3y"), "k3y"));
-        Assert.Equal("Hello, world", Module1.XorWithKeyAlt(Module1.XorWithKeyAlt("Hello, world", "k3y"), "k3y"));
         Assert.NotEqual("Hello, world", Module1.XorWithKey("Hello, world", "k3y"));
         Assert.Throws<DivideByZeroException>(() => Module1.XorWithKey("a", ""));
     }
