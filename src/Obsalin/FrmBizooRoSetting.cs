@@ -252,8 +252,7 @@ public partial class FrmBizooRoSetting : UIEditForm
                     List<string> list = new List<string>();
                     for (int i = 0; i < array.Length; i += 1)
                     {
-                        string text2 = array[i];
-                        list.Add(countryCode + text2 + " ");
+                        list.Add(countryCode + array[i] + " ");
                     }
 
                     text = string.Join("，", list);
