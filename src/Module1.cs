@@ -3,9 +3,7 @@
  * one numeric key or a repeating key string. Running the result through the same key gives back
  * the input.
  */
-using System.Runtime;
 using System.Text;
-using System.Windows.Forms;
 using static System.Reflection.Assembly;
 internal class Module1
 {

@@ -3,11 +3,8 @@
  * and a template window that wraps it. The other methods pass start, close and counter reset on to
  * that same form.
  */
-using Microsoft.Win32;
 using Obsalin.Shared;
 using System.Threading.Tasks;
-using System.Timers;
-using System.Windows.Forms;
 
 namespace Obsalin
 {
